@@ -58,6 +58,13 @@ namespace RPWalk
         [HarmonyPatch(typeof(LocalCharacterControl), "DetectMovementInputs")]
         public class LocalCharacterControl_DetectMovementInputs
         {
+            static void Postfix(ref Vector3 ___m_modifMoveInput)
+            {
+                if (CustomKeybindings.GetKey("WalkKey"))
+                {
+                    ___m_modifMoveInput *= WalkSpeedConfig.Value;
+                }
+            }
         }
         
         internal void Update()
