@@ -1,11 +1,9 @@
 using BepInEx;
 using BepInEx.Logging;
 using HarmonyLib;
-using System.Reflection.Emit;
 using UnityEngine;
 using BepInEx.Configuration;
 using SideLoader;
-using static SideLoader.SL;
 
 namespace RPWalk
 {

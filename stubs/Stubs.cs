@@ -53,8 +53,6 @@ namespace BepInEx.Configuration
 
 namespace SideLoader
 {
-    public static class SL;
-
     public enum KeybindingsCategory { CustomKeybindings }
     public enum ControlType { Keyboard }
     public enum InputType { Button }
