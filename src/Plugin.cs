@@ -45,9 +45,6 @@ namespace RPWalk
             // Setup Keybindings
             CustomKeybindings.AddAction("WalkKey", KeybindingsCategory.CustomKeybindings, ControlType.Keyboard, InputType.Button);
         }
-        public Plugin()
-        {
-        }
 
         /// <summary>
         /// The target method is named by string, so a rename in the game's LocalCharacterControl is
