@@ -9,7 +9,7 @@ namespace RPWalk
 {
     // The [BepInPlugin] attribute is what allows BepInEx to obtain metadata for your mod.
     // Use the GUID to set a unique ID for your mod.
-    [BepInPlugin(GUID, "RP Walk", VERSION)]
+    [BepInPlugin(GUID, NAME, VERSION)]
     public class Plugin : BaseUnityPlugin
     {
         /// <summary>
